@@ -25,7 +25,7 @@ namespace DocumentationTree
 				TreeNode memberNode;
 				// Entries come in pairs, a signature and then its description. A description of
 				// "<>" starts a new group, and later members go under the latest group.
-				for (index = 0; index < count; index += 2) {
+				for (index = 0; index + 1 < count; index += 2) {
 					signature = entries [index];
 					description = entries [index + 1];
 					if (description == "<>") {
@@ -46,7 +46,7 @@ namespace DocumentationTree
 				}, 177);
 				count = examples.Length;
 				group = examplesRoot;
-				for (int exampleIndex = 0; exampleIndex < count; exampleIndex += 2) {
+				for (int exampleIndex = 0; exampleIndex + 1 < count; exampleIndex += 2) {
 					string title = examples [exampleIndex];
 					// '$' in a snippet's text stands for a line break.
 					string text = examples [exampleIndex + 1].Replace ("$", Environment.NewLine);

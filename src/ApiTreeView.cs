@@ -1,0 +1,7 @@
+using System.Windows.Forms;
+namespace DocumentationTree
+{
+	internal class ApiTreeView : TreeView
+	{
+	}
+}
