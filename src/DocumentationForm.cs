@@ -45,7 +45,6 @@ namespace DocumentationTree
 				examplesRoot.ToolTipText = PayloadDecoder.DecodeString (new byte[] {
 				}, 177);
 				count = examples.Length;
-				group = examplesRoot;
 				for (int exampleIndex = 0; exampleIndex + 1 < count; exampleIndex += 2) {
 					string title = examples [exampleIndex];
 					// '$' in a snippet's text stands for a line break.
@@ -53,7 +52,7 @@ namespace DocumentationTree
 					TreeNode exampleNode = new TreeNode (title);
 					exampleNode.ToolTipText = title;
 					exampleNode.Tag = text;
-					group.Nodes.Add (exampleNode);
+					examplesRoot.Nodes.Add (exampleNode);
 				}
 				examplesRoot.Collapse ();
 				treeView.Nodes.Add (examplesRoot);
